@@ -1,0 +1,27 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+
+public class Options_Join : MonoBehaviour {
+	public JoinGame jg;
+	public Text stats;
+	public GameObject list;
+	void Start () {
+		StartCoroutine (Example ());
+	}
+
+	/// <summary>
+	/// Waits a second so the Status and START objects exist before they are looked up and wired
+	/// into JoinGame.
+	/// </summary>
+	IEnumerator Example()
+	{
+		yield return new WaitForSeconds (1);
+		GetComponent<JoinGame> ().Start ();
+		stats = GameObject.Find ("Status").GetComponent<Text>();
+		jg.status = stats;
+
+		list = GameObject.Find ("START");
+		jg.roomListParent = list.transform;
+	}
+}
