@@ -32,5 +32,11 @@ public class HostGame : MonoBehaviour
         roomName = _name;
     }
 
+    // The match maker's answer starts the host, which loads the online scene.
+    public void CreateRoom()
+    {
+        networkManager.matchMaker.CreateMatch(roomName, roomSize, true, "", "", "", 0, 0, networkManager.OnMatchCreate);
+    }
+
    
 }

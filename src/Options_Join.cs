@@ -17,11 +17,11 @@ public class Options_Join : MonoBehaviour {
 	IEnumerator Example()
 	{
 		yield return new WaitForSeconds (1);
-		GetComponent<JoinGame> ().Start ();
 		stats = GameObject.Find ("Status").GetComponent<Text>();
 		jg.status = stats;
 
 		list = GameObject.Find ("START");
 		jg.roomListParent = list.transform;
+		GetComponent<JoinGame> ().Start ();
 	}
 }
