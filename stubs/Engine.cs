@@ -495,7 +495,7 @@ namespace UnityEngine
 		public override string ToString() { return "RGBA(" + Engine.Num(r) + ", " + Engine.Num(g) + ", " + Engine.Num(b) + ", " + Engine.Num(a) + ")"; }
 	}
 
-	public enum KeyCode { None, Space, Tab, Escape, Alpha1, Alpha2, Alpha3, Alpha4, Mouse0, Mouse1, Mouse2, JoystickButton1, JoystickButton2, JoystickButton3, Joystick1Button7 }
+	public enum KeyCode { None, Space, Tab, Escape, Alpha1, Alpha2, Alpha3, Alpha4, Mouse0, JoystickButton1, JoystickButton2, JoystickButton3, Joystick1Button7 }
 
 	public static class Input
 	{
@@ -610,7 +610,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum CursorLockMode { None, Locked, Confined }
+	public enum CursorLockMode { None, Locked }
 
 	public static class Cursor
 	{

@@ -9,15 +9,12 @@ using UnityEngine.Networking.Types;
 
 namespace UnityEngine.Networking.Types
 {
-	public enum NetworkID : ulong { Invalid = ulong.MaxValue }
+	public enum NetworkID : ulong { }
 }
 
 namespace UnityEngine.Networking.Match
 {
-	public class MatchInfo
-	{
-		public NetworkID networkId;
-	}
+	public class MatchInfo { }
 
 	public class MatchInfoSnapshot
 	{
@@ -42,7 +39,7 @@ namespace UnityEngine.Networking.Match
 
 		public void CreateMatch(string matchName, uint matchSize, bool matchAdvertise, string matchPassword, string publicClientAddress, string privateClientAddress, int eloScoreForMatch, int requestDomain, DataResponseDelegate<MatchInfo> callback)
 		{
-			Engine.Later(() => callback(true, "", new MatchInfo { networkId = Add(matchName, matchSize).networkId }));
+			Engine.Later(() => { Add(matchName, matchSize); callback(true, "", new MatchInfo()); });
 		}
 
 		public void ListMatches(int startPageNumber, int resultPageSize, string matchNameFilter, bool filterOutPrivateMatchesFromResults, int eloScoreTarget, int requestDomain, DataResponseDelegate<List<MatchInfoSnapshot>> callback)
@@ -65,7 +62,7 @@ namespace UnityEngine.Networking.Match
 				}
 				match.currentSize++;
 				Engine.Say("matchmaker: joined match " + match.name + " (" + match.currentSize + "/" + match.maxSize + ")");
-				callback(true, "", new MatchInfo { networkId = netId });
+				callback(true, "", new MatchInfo());
 			});
 		}
 

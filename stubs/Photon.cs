@@ -37,7 +37,6 @@ public class PhotonStream
 	internal PhotonStream(bool writing, List<object> data) { this.writing = writing; this.data = data; }
 
 	public bool isReading { get { return !writing; } }
-	public bool isWriting { get { return writing; } }
 
 	public void Serialize(ref Vector3 obj) { if (writing) data.Add(obj); else obj = (Vector3)data[next++]; }
 	public void Serialize(ref Quaternion obj) { if (writing) data.Add(obj); else obj = (Quaternion)data[next++]; }

@@ -38,7 +38,6 @@ namespace Steamworks
 	public struct LeaderboardScoreUploaded_t
 	{
 		public byte m_bSuccess, m_bScoreChanged;
-		public SteamLeaderboard_t m_hSteamLeaderboard;
 		public int m_nScore;
 	}
 
@@ -172,7 +171,7 @@ namespace Steamworks
 			bool changed = best == null || eLeaderboardUploadScoreMethod == ELeaderboardUploadScoreMethod.k_ELeaderboardUploadScoreMethodForceUpdate || nScore > best;
 			if (changed) boards[name] = nScore;
 			Engine.Say("steam: score " + nScore + " uploaded to " + name + ", best " + boards[name]);
-			return SteamAPI.Call(new LeaderboardScoreUploaded_t { m_bSuccess = 1, m_bScoreChanged = (byte)(changed ? 1 : 0), m_hSteamLeaderboard = hSteamLeaderboard, m_nScore = nScore });
+			return SteamAPI.Call(new LeaderboardScoreUploaded_t { m_bSuccess = 1, m_bScoreChanged = (byte)(changed ? 1 : 0), m_nScore = nScore });
 		}
 	}
 }
