@@ -199,10 +199,10 @@ public static class Program
 		fire.active_quantity = Label(hud, "ActiveQuantity", "99");
 		Image[] sprites = new Image[4];
 		for (int i = 0; i < 4; i++) {
-			Button button = Press(hud, "Bullet" + (i + 1) + "Button", fire, "_Choose_Bullet");
+			Button button = Press(hud, "Bullet" + (i + 1) + "Button", null, null);
 			sprites[i] = button.GetComponent<Image>();
 			sprites[i].sprite = Art("Bullet" + (i + 1));
-			button.onClick.calls[0].argument = bullets[i];
+			button.onClick.AddPersistentListener(fire, "_Choose_Bullet", bullets[i]);
 			button.onClick.AddPersistentListener(fire, "_Sprite", sprites[i]);
 			button.onClick.AddPersistentListener(fire, "_Active", i + 1);
 		}
