@@ -79,12 +79,14 @@ namespace UnityEngine
 		internal static void Wake(GameObject root)
 		{
 			if (loading || root.asset || !root.activeInHierarchy) return;
-			foreach (Component c in root.components.ToArray())
-				if (c is MonoBehaviour b) {
-					if (!b.awoken) { b.awoken = true; Call(b, "Awake"); }
-					if (b.enabled && !b.go.destroyed) Call(b, "OnEnable");
-				}
+			foreach (Component c in root.components.ToArray()) if (c is MonoBehaviour b) Wake(b);
 			foreach (Transform t in root.transform.children.ToArray()) Wake(t.gameObject);
+		}
+
+		internal static void Wake(MonoBehaviour b)
+		{
+			if (!b.awoken) { b.awoken = true; Call(b, "Awake"); }
+			if (b.enabled && !b.go.destroyed) Call(b, "OnEnable");
 		}
 
 		internal static void Sleep(GameObject root)
@@ -244,7 +246,7 @@ namespace UnityEngine
 
 		static object Value(object v, Dictionary<object, object> map)
 		{
-			if (v == null || v is string || v.GetType().IsValueType || v is Delegate) return v;
+			if (v == null || v is string || v.GetType().IsValueType) return v;
 			if (v is Object) return map.TryGetValue(v, out object m) ? m : v;
 			if (v is Array a) {
 				Array n = Array.CreateInstance(a.GetType().GetElementType(), a.Length);
@@ -335,11 +337,7 @@ namespace UnityEngine
 		{
 			T c = new T();
 			Attach(c);
-			if (c is MonoBehaviour b && activeInHierarchy && !Engine.loading && !asset) {
-				b.awoken = true;
-				Engine.Call(b, "Awake");
-				if (b.enabled) Engine.Call(b, "OnEnable");
-			}
+			if (c is MonoBehaviour b && activeInHierarchy && !Engine.loading && !asset) Engine.Wake(b);
 			return c;
 		}
 
@@ -495,7 +493,7 @@ namespace UnityEngine
 		public override string ToString() { return "RGBA(" + Engine.Num(r) + ", " + Engine.Num(g) + ", " + Engine.Num(b) + ", " + Engine.Num(a) + ")"; }
 	}
 
-	public enum KeyCode { None, Space, Tab, Escape, Alpha1, Alpha2, Alpha3, Alpha4, Mouse0, JoystickButton1, JoystickButton2, JoystickButton3, Joystick1Button7 }
+	public enum KeyCode { Space, Tab, Escape, Alpha1, Alpha2, Alpha3, Alpha4, Mouse0, JoystickButton1, JoystickButton2, JoystickButton3, Joystick1Button7 }
 
 	public static class Input
 	{

@@ -31,7 +31,7 @@ public class PhotonMessageInfo { }
 public class PhotonStream
 {
 	bool writing;
-	internal List<object> data;
+	List<object> data;
 	int next;
 
 	internal PhotonStream(bool writing, List<object> data) { this.writing = writing; this.data = data; }

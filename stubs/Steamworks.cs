@@ -1,6 +1,6 @@
 // Stand-in for the Steam client and its C# bindings (Steamworks), and for SteamManager, which starts it:
 // signed in as the user who runs the program (STEAM_USER names another), with the app id of STEAM_APPID
-// (480 when unset). Achievements, stats and leaderboard scores are kept for the run; callbacks and call
+// (480 when unset). Stats and leaderboard scores are kept for the run; callbacks and call
 // results come on a later frame; each call is printed. It is not Steam.
 using System;
 using System.Collections.Generic;
@@ -47,12 +47,10 @@ namespace Steamworks
 	public class Callback<T>
 	{
 		public delegate void DispatchDelegate(T param);
-		internal DispatchDelegate func;
 		public static Callback<T> Create(DispatchDelegate func)
 		{
-			var callback = new Callback<T> { func = func };
-			SteamAPI.handlers.Add(p => { if (p is T t && !(func.Target is UnityEngine.Object o && o.destroyed)) callback.func(t); });
-			return callback;
+			SteamAPI.handlers.Add(p => { if (p is T t && !(func.Target is UnityEngine.Object o && o.destroyed)) func(t); });
+			return new Callback<T>();
 		}
 	}
 
@@ -122,13 +120,11 @@ namespace Steamworks
 
 	public static class SteamUserStats
 	{
-		static HashSet<string> achievements = new HashSet<string>();
 		static Dictionary<string, int> stats = new Dictionary<string, int>();
 		static Dictionary<string, int?> boards = new Dictionary<string, int?>();
 
 		public static bool SetAchievement(string pchName)
 		{
-			achievements.Add(pchName);
 			Engine.Say("steam: achievement " + pchName + " set");
 			SteamAPI.Post(new UserAchievementStored_t { m_nGameID = SteamAPI.app, m_rgchAchievementName = pchName });
 			return true;
