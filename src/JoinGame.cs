@@ -44,9 +44,21 @@ public class JoinGame : MonoBehaviour {
 	}
 
 	void JoinRoom(MatchInfoSnapshot match){
-		networkManager.matchMaker.JoinMatch (match.networkId, "", "", "", 0, 0, networkManager.OnMatchJoined);
+		networkManager.matchMaker.JoinMatch (match.networkId, "", "", "", 0, 0, OnMatchJoined);
 		ClearRoomList ();
 		status.text = "Joining...";
+	}
+
+	// A refused join lists the rooms again, so another can be picked.
+	public void OnMatchJoined(bool success, string extendedInfo, MatchInfo matchInfo){
+		if (success) {
+			networkManager.OnMatchJoined (success, extendedInfo, matchInfo);
+			return;
+		}
+		networkManager.matchMaker.ListMatches (0, 20, "", true, 0, 0, (listed, info, matchList) => {
+			OnMatchList (listed, info, matchList);
+			status.text = ("Couldn't join room. " + status.text).TrimEnd ();
+		});
 	}
 
 	void ClearRoomList(){

@@ -156,6 +156,7 @@ public static class PhotonNetwork
 	public static void Remote(string[] words)
 	{
 		Func<int, float> f = i => float.Parse(words[i], CultureInfo.InvariantCulture);
+		if (words[1] != "join" && other == me) { Engine.Say("photon: no other player in the room"); return; }
 		switch (words[1]) {
 		case "join":
 			string name = words.Length > 2 ? words[2] : room?.name;

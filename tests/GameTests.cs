@@ -175,6 +175,17 @@ public class GameTests : World
 	}
 
 	[Fact]
+	public void A_refused_join_says_so_and_lists_the_rooms_again()
+	{
+		if (Begin()) return;
+		Start("remote match Solo 1", "remote match Duel 2", "wait 1.1", "click Solo", "wait 0.1");
+		Assert.Equal("Couldn't join room.", Get<Text>("Status").text);
+		Assert.Equal("Lobby", SceneManager.GetActiveScene().name);
+		Do("click Duel", "wait 0.1");
+		Assert.Equal("Game", SceneManager.GetActiveScene().name);
+	}
+
+	[Fact]
 	public void Perks_are_bought_with_coins_and_kept()
 	{
 		if (Begin()) return;
