@@ -167,7 +167,8 @@ public static class PhotonNetwork
 			otherView = Spawn(words[2], new Vector3(f(3), f(4), f(5)), Quaternion.identity, other)?.GetComponent<PhotonView>();
 			break;
 		case "move":
-			received[otherView] = new List<object> { new Vector3(f(2), f(3), f(4)), Quaternion.Euler(0, words.Length > 5 ? f(5) : 0, 0) };
+			if (otherView == null) Engine.Say("photon: another player has spawned nothing to move");
+			else received[otherView] = new List<object> { new Vector3(f(2), f(3), f(4)), Quaternion.Euler(0, words.Length > 5 ? f(5) : 0, 0) };
 			break;
 		case "rpc":
 			GameObject target = Engine.objects.FirstOrDefault(o => o.name == words[2] && o.GetComponent<PhotonView>() is PhotonView v && v.ownerId == other);
