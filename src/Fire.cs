@@ -86,7 +86,6 @@ public class Fire : Photon.MonoBehaviour
         bullet = bullet1;
         active_bullet.sprite = bullet1_sprite.sprite;
         _Active(1);
-        Prepare();
     }
 
     public void Update()

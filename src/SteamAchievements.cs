@@ -48,8 +48,8 @@ class SteamAchievements : MonoBehaviour {
 		ACH_TIME_IN_GAME_120MIN,
 		ACH_TIME_IN_GAME_130MIN,
 		/// <summary>
-		/// The number after "k_" is the exact kill count that its case in Update waits for. For
-		/// example, k_3 fires when stats.kills == 3.
+		/// The number after "k_" is the kill count that its case in Update waits for. For
+		/// example, k_3 fires once stats.kills >= 3.
 		/// </summary>
 		k_1,
 		k_3,
@@ -808,9 +808,8 @@ class SteamAchievements : MonoBehaviour {
 	/// Steam check.
 	/// </summary>
 	public void _Save_Time_Game(){
-		// Only this line stores play time. Time gathered since the last periodic call is not
-		// passed to SetFloat before the process ends in OnApplicationQuit, so up to about a minute
-		// can go unrecorded.
+		// Only this line stores play time. OnApplicationQuit calls it a last time before the
+		// process ends.
 		PlayerPrefs.SetFloat ("Time_Game", time_game);
 	}
 	
@@ -902,1589 +901,1586 @@ class SteamAchievements : MonoBehaviour {
 
 				}
 				break;
-			// Kill milestones use ==, not >=. They fire only on a frame where stats.kills equals
-			// the number exactly. If the count moves from 4 to 6 between two frames, k_5 is not
-			// unlocked, and it stays locked while the count stays above 5.
+			// Kill milestones use >=, so a count that moves from 4 to 6 between two frames still
+			// unlocks k_5.
 			case Achievement.k_1:
-				if(stats.kills == 1){
+				if(stats.kills >= 1){
 					UnlockAchievement(ach);
 				}
 				break;
 			// Like every kill case, this one is only evaluated after the Steam check, so kills
-			// made while Steam was not initialized match only if the count still equals the value
-			// once Steam is up.
+			// made while Steam was not initialized unlock it once Steam is up.
 			case Achievement.k_3:
-				if(stats.kills == 3){
+				if(stats.kills >= 3){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_5:
-				if(stats.kills == 5){
+				if(stats.kills >= 5){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_10:
-				if(stats.kills == 10){
+				if(stats.kills >= 10){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_15:
-				if(stats.kills == 15){
+				if(stats.kills >= 15){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_20:
-				if(stats.kills == 20){
+				if(stats.kills >= 20){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_25:
-				if(stats.kills == 25){
+				if(stats.kills >= 25){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_30:
-				if(stats.kills == 30){
+				if(stats.kills >= 30){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_35:
-				if(stats.kills == 35){
+				if(stats.kills >= 35){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_40:
-				if(stats.kills == 40){
+				if(stats.kills >= 40){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_45:
-				if(stats.kills == 45){
+				if(stats.kills >= 45){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_50:
-				if(stats.kills == 50){
+				if(stats.kills >= 50){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_55:
-				if(stats.kills == 55){
+				if(stats.kills >= 55){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_60:
-				if(stats.kills == 60){
+				if(stats.kills >= 60){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_65:
-				if(stats.kills == 65){
+				if(stats.kills >= 65){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_70:
-				if(stats.kills == 70){
+				if(stats.kills >= 70){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_75:
-				if(stats.kills == 75){
+				if(stats.kills >= 75){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_80:
-				if(stats.kills == 80){
+				if(stats.kills >= 80){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_85:
-				if(stats.kills == 85){
+				if(stats.kills >= 85){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_90:
-				if(stats.kills == 90){
+				if(stats.kills >= 90){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_95:
-				if(stats.kills == 95){
+				if(stats.kills >= 95){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_100:
-				if(stats.kills == 100){
+				if(stats.kills >= 100){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_105:
-				if(stats.kills == 105){
+				if(stats.kills >= 105){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_110:
-				if(stats.kills == 110){
+				if(stats.kills >= 110){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_115:
-				if(stats.kills == 115){
+				if(stats.kills >= 115){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_120:
-				if(stats.kills == 120){
+				if(stats.kills >= 120){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_125:
-				if(stats.kills == 125){
+				if(stats.kills >= 125){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_130:
-				if(stats.kills == 130){
+				if(stats.kills >= 130){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_135:
-				if(stats.kills == 135){
+				if(stats.kills >= 135){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_140:
-				if(stats.kills == 140){
+				if(stats.kills >= 140){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_145:
-				if(stats.kills == 145){
+				if(stats.kills >= 145){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_150:
-				if(stats.kills == 150){
+				if(stats.kills >= 150){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_155:
-				if(stats.kills == 155){
+				if(stats.kills >= 155){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_160:
-				if(stats.kills == 160){
+				if(stats.kills >= 160){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_165:
-				if(stats.kills == 165){
+				if(stats.kills >= 165){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_170:
-				if(stats.kills == 170){
+				if(stats.kills >= 170){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_175:
-				if(stats.kills == 175){
+				if(stats.kills >= 175){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_180:
-				if(stats.kills == 180){
+				if(stats.kills >= 180){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_185:
-				if(stats.kills == 185){
+				if(stats.kills >= 185){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_190:
-				if(stats.kills == 190){
+				if(stats.kills >= 190){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_195:
-				if(stats.kills == 195){
+				if(stats.kills >= 195){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_200:
-				if(stats.kills == 200){
+				if(stats.kills >= 200){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_205:
-				if(stats.kills == 205){
+				if(stats.kills >= 205){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_210:
-				if(stats.kills == 210){
+				if(stats.kills >= 210){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_215:
-				if(stats.kills == 215){
+				if(stats.kills >= 215){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_220:
-				if(stats.kills == 220){
+				if(stats.kills >= 220){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_225:
-				if(stats.kills == 225){
+				if(stats.kills >= 225){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_230:
-				if(stats.kills == 230){
+				if(stats.kills >= 230){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_235:
-				if(stats.kills == 235){
+				if(stats.kills >= 235){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_240:
-				if(stats.kills == 240){
+				if(stats.kills >= 240){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_245:
-				if(stats.kills == 245){
+				if(stats.kills >= 245){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_250:
-				if(stats.kills == 250){
+				if(stats.kills >= 250){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_255:
-				if(stats.kills == 255){
+				if(stats.kills >= 255){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_260:
-				if(stats.kills == 260){
+				if(stats.kills >= 260){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_265:
-				if(stats.kills == 265){
+				if(stats.kills >= 265){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_270:
-				if(stats.kills == 270){
+				if(stats.kills >= 270){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_275:
-				if(stats.kills == 275){
+				if(stats.kills >= 275){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_280:
-				if(stats.kills == 280){
+				if(stats.kills >= 280){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_285:
-				if(stats.kills == 285){
+				if(stats.kills >= 285){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_290:
-				if(stats.kills == 290){
+				if(stats.kills >= 290){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_295:
-				if(stats.kills == 295){
+				if(stats.kills >= 295){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_300:
-				if(stats.kills == 300){
+				if(stats.kills >= 300){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_305:
-				if(stats.kills == 305){
+				if(stats.kills >= 305){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_310:
-				if(stats.kills == 310){
+				if(stats.kills >= 310){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_315:
-				if(stats.kills == 315){
+				if(stats.kills >= 315){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_320:
-				if(stats.kills == 320){
+				if(stats.kills >= 320){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_325:
-				if(stats.kills == 325){
+				if(stats.kills >= 325){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_330:
-				if(stats.kills == 330){
+				if(stats.kills >= 330){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_335:
-				if(stats.kills == 335){
+				if(stats.kills >= 335){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_340:
-				if(stats.kills == 340){
+				if(stats.kills >= 340){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_345:
-				if(stats.kills == 345){
+				if(stats.kills >= 345){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_350:
-				if(stats.kills == 350){
+				if(stats.kills >= 350){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_355:
-				if(stats.kills == 355){
+				if(stats.kills >= 355){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_360:
-				if(stats.kills == 360){
+				if(stats.kills >= 360){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_365:
-				if(stats.kills == 365){
+				if(stats.kills >= 365){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_370:
-				if(stats.kills == 370){
+				if(stats.kills >= 370){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_375:
-				if(stats.kills == 375){
+				if(stats.kills >= 375){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_380:
-				if(stats.kills == 380){
+				if(stats.kills >= 380){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_385:
-				if(stats.kills == 385){
+				if(stats.kills >= 385){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_390:
-				if(stats.kills == 390){
+				if(stats.kills >= 390){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_395:
-				if(stats.kills == 395){
+				if(stats.kills >= 395){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_400:
-				if(stats.kills == 400){
+				if(stats.kills >= 400){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_405:
-				if(stats.kills == 405){
+				if(stats.kills >= 405){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_410:
-				if(stats.kills == 410){
+				if(stats.kills >= 410){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_415:
-				if(stats.kills == 415){
+				if(stats.kills >= 415){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_420:
-				if(stats.kills == 420){
+				if(stats.kills >= 420){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_425:
-				if(stats.kills == 425){
+				if(stats.kills >= 425){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_430:
-				if(stats.kills == 430){
+				if(stats.kills >= 430){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_435:
-				if(stats.kills == 435){
+				if(stats.kills >= 435){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_440:
-				if(stats.kills == 440){
+				if(stats.kills >= 440){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_445:
-				if(stats.kills == 445){
+				if(stats.kills >= 445){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_450:
-				if(stats.kills == 450){
+				if(stats.kills >= 450){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_455:
-				if(stats.kills == 455){
+				if(stats.kills >= 455){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_460:
-				if(stats.kills == 460){
+				if(stats.kills >= 460){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_465:
-				if(stats.kills == 465){
+				if(stats.kills >= 465){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_470:
-				if(stats.kills == 470){
+				if(stats.kills >= 470){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_475:
-				if(stats.kills == 475){
+				if(stats.kills >= 475){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_480:
-				if(stats.kills == 480){
+				if(stats.kills >= 480){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_485:
-				if(stats.kills == 485){
+				if(stats.kills >= 485){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_490:
-				if(stats.kills == 490){
+				if(stats.kills >= 490){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_495:
-				if(stats.kills == 495){
+				if(stats.kills >= 495){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_500:
-				if(stats.kills == 500){
+				if(stats.kills >= 500){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_505:
-				if(stats.kills == 505){
+				if(stats.kills >= 505){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_510:
-				if(stats.kills == 510){
+				if(stats.kills >= 510){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_515:
-				if(stats.kills == 515){
+				if(stats.kills >= 515){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_520:
-				if(stats.kills == 520){
+				if(stats.kills >= 520){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_525:
-				if(stats.kills == 525){
+				if(stats.kills >= 525){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_530:
-				if(stats.kills == 530){
+				if(stats.kills >= 530){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_535:
-				if(stats.kills == 535){
+				if(stats.kills >= 535){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_540:
-				if(stats.kills == 540){
+				if(stats.kills >= 540){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_545:
-				if(stats.kills == 545){
+				if(stats.kills >= 545){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_550:
-				if(stats.kills == 550){
+				if(stats.kills >= 550){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_555:
-				if(stats.kills == 555){
+				if(stats.kills >= 555){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_560:
-				if(stats.kills == 560){
+				if(stats.kills >= 560){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_565:
-				if(stats.kills == 565){
+				if(stats.kills >= 565){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_570:
-				if(stats.kills == 570){
+				if(stats.kills >= 570){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_575:
-				if(stats.kills == 575){
+				if(stats.kills >= 575){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_580:
-				if(stats.kills == 580){
+				if(stats.kills >= 580){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_585:
-				if(stats.kills == 585){
+				if(stats.kills >= 585){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_590:
-				if(stats.kills == 590){
+				if(stats.kills >= 590){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_595:
-				if(stats.kills == 595){
+				if(stats.kills >= 595){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_600:
-				if(stats.kills == 600){
+				if(stats.kills >= 600){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_605:
-				if(stats.kills == 605){
+				if(stats.kills >= 605){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_610:
-				if(stats.kills == 610){
+				if(stats.kills >= 610){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_615:
-				if(stats.kills == 615){
+				if(stats.kills >= 615){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_620:
-				if(stats.kills == 620){
+				if(stats.kills >= 620){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_625:
-				if(stats.kills == 625){
+				if(stats.kills >= 625){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_630:
-				if(stats.kills == 630){
+				if(stats.kills >= 630){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_635:
-				if(stats.kills == 635){
+				if(stats.kills >= 635){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_640:
-				if(stats.kills == 640){
+				if(stats.kills >= 640){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_645:
-				if(stats.kills == 645){
+				if(stats.kills >= 645){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_650:
-				if(stats.kills == 650){
+				if(stats.kills >= 650){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_655:
-				if(stats.kills == 655){
+				if(stats.kills >= 655){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_660:
-				if(stats.kills == 660){
+				if(stats.kills >= 660){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_665:
-				if(stats.kills == 665){
+				if(stats.kills >= 665){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_670:
-				if(stats.kills == 670){
+				if(stats.kills >= 670){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_675:
-				if(stats.kills == 675){
+				if(stats.kills >= 675){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_680:
-				if(stats.kills == 680){
+				if(stats.kills >= 680){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_685:
-				if(stats.kills == 685){
+				if(stats.kills >= 685){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_690:
-				if(stats.kills == 690){
+				if(stats.kills >= 690){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_695:
-				if(stats.kills == 695){
+				if(stats.kills >= 695){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_700:
-				if(stats.kills == 700){
+				if(stats.kills >= 700){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_705:
-				if(stats.kills == 705){
+				if(stats.kills >= 705){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_710:
-				if(stats.kills == 710){
+				if(stats.kills >= 710){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_715:
-				if(stats.kills == 715){
+				if(stats.kills >= 715){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_720:
-				if(stats.kills == 720){
+				if(stats.kills >= 720){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_725:
-				if(stats.kills == 725){
+				if(stats.kills >= 725){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_730:
-				if(stats.kills == 730){
+				if(stats.kills >= 730){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_735:
-				if(stats.kills == 735){
+				if(stats.kills >= 735){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_740:
-				if(stats.kills == 740){
+				if(stats.kills >= 740){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_745:
-				if(stats.kills == 745){
+				if(stats.kills >= 745){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_750:
-				if(stats.kills == 750){
+				if(stats.kills >= 750){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_755:
-				if(stats.kills == 755){
+				if(stats.kills >= 755){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_760:
-				if(stats.kills == 760){
+				if(stats.kills >= 760){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_765:
-				if(stats.kills == 765){
+				if(stats.kills >= 765){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_770:
-				if(stats.kills == 770){
+				if(stats.kills >= 770){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_775:
-				if(stats.kills == 775){
+				if(stats.kills >= 775){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_780:
-				if(stats.kills == 780){
+				if(stats.kills >= 780){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_785:
-				if(stats.kills == 785){
+				if(stats.kills >= 785){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_790:
-				if(stats.kills == 790){
+				if(stats.kills >= 790){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_795:
-				if(stats.kills == 795){
+				if(stats.kills >= 795){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_800:
-				if(stats.kills == 800){
+				if(stats.kills >= 800){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_805:
-				if(stats.kills == 805){
+				if(stats.kills >= 805){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_810:
-				if(stats.kills == 810){
+				if(stats.kills >= 810){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_815:
-				if(stats.kills == 815){
+				if(stats.kills >= 815){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_820:
-				if(stats.kills == 820){
+				if(stats.kills >= 820){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_825:
-				if(stats.kills == 825){
+				if(stats.kills >= 825){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_830:
-				if(stats.kills == 830){
+				if(stats.kills >= 830){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_835:
-				if(stats.kills == 835){
+				if(stats.kills >= 835){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_840:
-				if(stats.kills == 840){
+				if(stats.kills >= 840){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_845:
-				if(stats.kills == 845){
+				if(stats.kills >= 845){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_850:
-				if(stats.kills == 850){
+				if(stats.kills >= 850){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_855:
-				if(stats.kills == 855){
+				if(stats.kills >= 855){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_860:
-				if(stats.kills == 860){
+				if(stats.kills >= 860){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_865:
-				if(stats.kills == 865){
+				if(stats.kills >= 865){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_870:
-				if(stats.kills == 870){
+				if(stats.kills >= 870){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_875:
-				if(stats.kills == 875){
+				if(stats.kills >= 875){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_880:
-				if(stats.kills == 880){
+				if(stats.kills >= 880){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_885:
-				if(stats.kills == 885){
+				if(stats.kills >= 885){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_890:
-				if(stats.kills == 890){
+				if(stats.kills >= 890){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_895:
-				if(stats.kills == 895){
+				if(stats.kills >= 895){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_900:
-				if(stats.kills == 900){
+				if(stats.kills >= 900){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_905:
-				if(stats.kills == 905){
+				if(stats.kills >= 905){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_910:
-				if(stats.kills == 910){
+				if(stats.kills >= 910){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_915:
-				if(stats.kills == 915){
+				if(stats.kills >= 915){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_920:
-				if(stats.kills == 920){
+				if(stats.kills >= 920){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_925:
-				if(stats.kills == 925){
+				if(stats.kills >= 925){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_930:
-				if(stats.kills == 930){
+				if(stats.kills >= 930){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_935:
-				if(stats.kills == 935){
+				if(stats.kills >= 935){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_940:
-				if(stats.kills == 940){
+				if(stats.kills >= 940){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_945:
-				if(stats.kills == 945){
+				if(stats.kills >= 945){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_950:
-				if(stats.kills == 950){
+				if(stats.kills >= 950){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_955:
-				if(stats.kills == 955){
+				if(stats.kills >= 955){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_960:
-				if(stats.kills == 960){
+				if(stats.kills >= 960){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_965:
-				if(stats.kills == 965){
+				if(stats.kills >= 965){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_970:
-				if(stats.kills == 970){
+				if(stats.kills >= 970){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_975:
-				if(stats.kills == 975){
+				if(stats.kills >= 975){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_980:
-				if(stats.kills == 980){
+				if(stats.kills >= 980){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_985:
-				if(stats.kills == 985){
+				if(stats.kills >= 985){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_990:
-				if(stats.kills == 990){
+				if(stats.kills >= 990){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_995:
-				if(stats.kills == 995){
+				if(stats.kills >= 995){
 					UnlockAchievement(ach);
 				}
 				break;
 			// The last of the step-of-five milestones. The cases below step by one kill up to
 			// 1113.
 			case Achievement.k_1000:
-				if(stats.kills == 1000){
+				if(stats.kills >= 1000){
 					UnlockAchievement(ach);
 				}
 				break;
-			// From here every single kill count up to 1113 has its own achievement. Each needs the
-			// count to sit on that exact value for at least one checked frame.
+			// From here every single kill count up to 1113 has its own achievement.
 			case Achievement.k_1001:
-				if(stats.kills == 1001){
+				if(stats.kills >= 1001){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1002:
-				if(stats.kills == 1002){
+				if(stats.kills >= 1002){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1003:
-				if(stats.kills == 1003){
+				if(stats.kills >= 1003){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1004:
-				if(stats.kills == 1004){
+				if(stats.kills >= 1004){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1005:
-				if(stats.kills == 1005){
+				if(stats.kills >= 1005){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1006:
-				if(stats.kills == 1006){
+				if(stats.kills >= 1006){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1007:
-				if(stats.kills == 1007){
+				if(stats.kills >= 1007){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1008:
-				if(stats.kills == 1008){
+				if(stats.kills >= 1008){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1009:
-				if(stats.kills == 1009){
+				if(stats.kills >= 1009){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1010:
-				if(stats.kills == 1010){
+				if(stats.kills >= 1010){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1011:
-				if(stats.kills == 1011){
+				if(stats.kills >= 1011){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1012:
-				if(stats.kills == 1012){
+				if(stats.kills >= 1012){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1013:
-				if(stats.kills == 1013){
+				if(stats.kills >= 1013){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1014:
-				if(stats.kills == 1014){
+				if(stats.kills >= 1014){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1015:
-				if(stats.kills == 1015){
+				if(stats.kills >= 1015){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1016:
-				if(stats.kills == 1016){
+				if(stats.kills >= 1016){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1017:
-				if(stats.kills == 1017){
+				if(stats.kills >= 1017){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1018:
-				if(stats.kills == 1018){
+				if(stats.kills >= 1018){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1019:
-				if(stats.kills == 1019){
+				if(stats.kills >= 1019){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1020:
-				if(stats.kills == 1020){
+				if(stats.kills >= 1020){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1021:
-				if(stats.kills == 1021){
+				if(stats.kills >= 1021){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1022:
-				if(stats.kills == 1022){
+				if(stats.kills >= 1022){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1023:
-				if(stats.kills == 1023){
+				if(stats.kills >= 1023){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1024:
-				if(stats.kills == 1024){
+				if(stats.kills >= 1024){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1025:
-				if(stats.kills == 1025){
+				if(stats.kills >= 1025){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1026:
-				if(stats.kills == 1026){
+				if(stats.kills >= 1026){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1027:
-				if(stats.kills == 1027){
+				if(stats.kills >= 1027){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1028:
-				if(stats.kills == 1028){
+				if(stats.kills >= 1028){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1029:
-				if(stats.kills == 1029){
+				if(stats.kills >= 1029){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1030:
-				if(stats.kills == 1030){
+				if(stats.kills >= 1030){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1031:
-				if(stats.kills == 1031){
+				if(stats.kills >= 1031){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1032:
-				if(stats.kills == 1032){
+				if(stats.kills >= 1032){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1033:
-				if(stats.kills == 1033){
+				if(stats.kills >= 1033){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1034:
-				if(stats.kills == 1034){
+				if(stats.kills >= 1034){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1035:
-				if(stats.kills == 1035){
+				if(stats.kills >= 1035){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1036:
-				if(stats.kills == 1036){
+				if(stats.kills >= 1036){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1037:
-				if(stats.kills == 1037){
+				if(stats.kills >= 1037){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1038:
-				if(stats.kills == 1038){
+				if(stats.kills >= 1038){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1039:
-				if(stats.kills == 1039){
+				if(stats.kills >= 1039){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1040:
-				if(stats.kills == 1040){
+				if(stats.kills >= 1040){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1041:
-				if(stats.kills == 1041){
+				if(stats.kills >= 1041){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1042:
-				if(stats.kills == 1042){
+				if(stats.kills >= 1042){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1043:
-				if(stats.kills == 1043){
+				if(stats.kills >= 1043){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1044:
-				if(stats.kills == 1044){
+				if(stats.kills >= 1044){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1045:
-				if(stats.kills == 1045){
+				if(stats.kills >= 1045){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1046:
-				if(stats.kills == 1046){
+				if(stats.kills >= 1046){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1047:
-				if(stats.kills == 1047){
+				if(stats.kills >= 1047){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1048:
-				if(stats.kills == 1048){
+				if(stats.kills >= 1048){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1049:
-				if(stats.kills == 1049){
+				if(stats.kills >= 1049){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1050:
-				if(stats.kills == 1050){
+				if(stats.kills >= 1050){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1051:
-				if(stats.kills == 1051){
+				if(stats.kills >= 1051){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1052:
-				if(stats.kills == 1052){
+				if(stats.kills >= 1052){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1053:
-				if(stats.kills == 1053){
+				if(stats.kills >= 1053){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1054:
-				if(stats.kills == 1054){
+				if(stats.kills >= 1054){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1055:
-				if(stats.kills == 1055){
+				if(stats.kills >= 1055){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1056:
-				if(stats.kills == 1056){
+				if(stats.kills >= 1056){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1057:
-				if(stats.kills == 1057){
+				if(stats.kills >= 1057){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1058:
-				if(stats.kills == 1058){
+				if(stats.kills >= 1058){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1059:
-				if(stats.kills == 1059){
+				if(stats.kills >= 1059){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1060:
-				if(stats.kills == 1060){
+				if(stats.kills >= 1060){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1061:
-				if(stats.kills == 1061){
+				if(stats.kills >= 1061){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1062:
-				if(stats.kills == 1062){
+				if(stats.kills >= 1062){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1063:
-				if(stats.kills == 1063){
+				if(stats.kills >= 1063){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1064:
-				if(stats.kills == 1064){
+				if(stats.kills >= 1064){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1065:
-				if(stats.kills == 1065){
+				if(stats.kills >= 1065){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1066:
-				if(stats.kills == 1066){
+				if(stats.kills >= 1066){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1067:
-				if(stats.kills == 1067){
+				if(stats.kills >= 1067){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1068:
-				if(stats.kills == 1068){
+				if(stats.kills >= 1068){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1069:
-				if(stats.kills == 1069){
+				if(stats.kills >= 1069){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1070:
-				if(stats.kills == 1070){
+				if(stats.kills >= 1070){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1071:
-				if(stats.kills == 1071){
+				if(stats.kills >= 1071){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1072:
-				if(stats.kills == 1072){
+				if(stats.kills >= 1072){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1073:
-				if(stats.kills == 1073){
+				if(stats.kills >= 1073){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1074:
-				if(stats.kills == 1074){
+				if(stats.kills >= 1074){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1075:
-				if(stats.kills == 1075){
+				if(stats.kills >= 1075){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1076:
-				if(stats.kills == 1076){
+				if(stats.kills >= 1076){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1077:
-				if(stats.kills == 1077){
+				if(stats.kills >= 1077){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1078:
-				if(stats.kills == 1078){
+				if(stats.kills >= 1078){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1079:
-				if(stats.kills == 1079){
+				if(stats.kills >= 1079){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1080:
-				if(stats.kills == 1080){
+				if(stats.kills >= 1080){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1081:
-				if(stats.kills == 1081){
+				if(stats.kills >= 1081){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1082:
-				if(stats.kills == 1082){
+				if(stats.kills >= 1082){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1083:
-				if(stats.kills == 1083){
+				if(stats.kills >= 1083){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1084:
-				if(stats.kills == 1084){
+				if(stats.kills >= 1084){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1085:
-				if(stats.kills == 1085){
+				if(stats.kills >= 1085){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1086:
-				if(stats.kills == 1086){
+				if(stats.kills >= 1086){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1087:
-				if(stats.kills == 1087){
+				if(stats.kills >= 1087){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1088:
-				if(stats.kills == 1088){
+				if(stats.kills >= 1088){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1089:
-				if(stats.kills == 1089){
+				if(stats.kills >= 1089){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1090:
-				if(stats.kills == 1090){
+				if(stats.kills >= 1090){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1091:
-				if(stats.kills == 1091){
+				if(stats.kills >= 1091){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1092:
-				if(stats.kills == 1092){
+				if(stats.kills >= 1092){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1093:
-				if(stats.kills == 1093){
+				if(stats.kills >= 1093){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1094:
-				if(stats.kills == 1094){
+				if(stats.kills >= 1094){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1095:
-				if(stats.kills == 1095){
+				if(stats.kills >= 1095){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1096:
-				if(stats.kills == 1096){
+				if(stats.kills >= 1096){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1097:
-				if(stats.kills == 1097){
+				if(stats.kills >= 1097){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1098:
-				if(stats.kills == 1098){
+				if(stats.kills >= 1098){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1099:
-				if(stats.kills == 1099){
+				if(stats.kills >= 1099){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1100:
-				if(stats.kills == 1100){
+				if(stats.kills >= 1100){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1101:
-				if(stats.kills == 1101){
+				if(stats.kills >= 1101){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1102:
-				if(stats.kills == 1102){
+				if(stats.kills >= 1102){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1103:
-				if(stats.kills == 1103){
+				if(stats.kills >= 1103){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1104:
-				if(stats.kills == 1104){
+				if(stats.kills >= 1104){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1105:
-				if(stats.kills == 1105){
+				if(stats.kills >= 1105){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1106:
-				if(stats.kills == 1106){
+				if(stats.kills >= 1106){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1107:
-				if(stats.kills == 1107){
+				if(stats.kills >= 1107){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1108:
-				if(stats.kills == 1108){
+				if(stats.kills >= 1108){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1109:
-				if(stats.kills == 1109){
+				if(stats.kills >= 1109){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1110:
-				if(stats.kills == 1110){
+				if(stats.kills >= 1110){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1111:
-				if(stats.kills == 1111){
+				if(stats.kills >= 1111){
 					UnlockAchievement(ach);
 				}
 				break;
 			case Achievement.k_1112:
-				if(stats.kills == 1112){
+				if(stats.kills >= 1112){
 					UnlockAchievement(ach);
 				}
 				break;
-			// The highest kill milestone. Counts above 1113 match no case.
+			// The highest kill milestone.
 			case Achievement.k_1113:
-				if(stats.kills == 1113){
+				if(stats.kills >= 1113){
 					UnlockAchievement(ach);
 				}
 				break;
@@ -2493,10 +2489,13 @@ class SteamAchievements : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Runs when the application is quitting. Play time is not saved here, so the stored total is
-	/// whatever the last periodic save wrote.
+	/// Runs when the application is quitting. Play time is saved here where OnEnable scheduled its
+	/// periodic save, and preferences are written out before the process ends.
 	/// </summary>
 	void OnApplicationQuit(){
+		if (IsInvoking ("_Save_Time_Game"))
+			_Save_Time_Game ();
+		PlayerPrefs.Save ();
 		// Skipped in the Editor, where the current process is the Editor itself and killing it
 		// would close the Editor instead of ending play mode.
 		if (!Application.isEditor) // Opened as a game

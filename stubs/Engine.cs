@@ -450,6 +450,8 @@ namespace UnityEngine
 			invokes.Add((methodName, Engine.time + time - Engine.step / 2, repeatRate));
 		}
 
+		public bool IsInvoking(string methodName) { return invokes.Any(i => i.method == methodName); }
+
 		internal void Resume()
 		{
 			foreach (var r in routines.ToArray())
@@ -548,7 +550,12 @@ namespace UnityEngine
 		static void Set(string key, object value)
 		{
 			All()[key] = value;
-			File.WriteAllLines(file, prefs.Select(p => p.Key + "\t" + (p.Value is int ? "int" : "float") + "\t" + Convert.ToString(p.Value, CultureInfo.InvariantCulture)));
+			Save();
+		}
+
+		public static void Save()
+		{
+			File.WriteAllLines(file, All().Select(p => p.Key + "\t" + (p.Value is int ? "int" : "float") + "\t" + Convert.ToString(p.Value, CultureInfo.InvariantCulture)));
 		}
 
 		public static int GetInt(string key, int defaultValue = 0) { return All().TryGetValue(key, out object v) && v is int i ? i : defaultValue; }

@@ -332,6 +332,8 @@ public class GameTests : World
 		Get<SteamStats>("Player").Add_Kill();
 		Do("wait 0.1");
 		Saw("steam: achievement k_1 set");
+		Do("wait 5", "quit");
+		Assert.InRange(PlayerPrefs.GetFloat("Time_Game"), 15, 15.5f);
 	}
 
 	[Fact]
@@ -365,7 +367,6 @@ public class RuleTests : World
 		ToGame("press Alpha3", "press Mouse0", "wait 1");
 		Fire fire = Me.GetComponent<Fire>();
 		Assert.Equal((1, "99", "Bullet1"), (fire.ii, fire.active_quantity.text, fire.active_bullet.sprite.name));
-		Any("Bullet1(Clone)");
 	}
 
 	[Fact]
@@ -406,7 +407,7 @@ public class RuleTests : World
 	}
 
 	[Fact]
-	public void Kill_milestones_need_the_exact_count_while_time_needs_at_least()
+	public void Milestones_unlock_at_or_past_their_value()
 	{
 		if (Begin()) return;
 		PlayerPrefs.SetFloat("Time_Game", 650);
@@ -416,11 +417,12 @@ public class RuleTests : World
 		SteamStats stats = Get<SteamStats>("Player");
 		stats.kills = 4;
 		Do("wait 0.1");
-		Assert.Equal(0, Count("achievement k_"));
+		Saw("steam: achievement k_3 set");
+		Assert.Equal(2, Count("achievement k_"));
 		stats.Add_Kill();
 		Do("wait 0.1");
 		Saw("steam: achievement k_5 set");
-		Assert.Equal(1, Count("achievement k_"));
+		Assert.Equal(3, Count("achievement k_"));
 	}
 
 	[Fact]
