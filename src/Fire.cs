@@ -207,10 +207,10 @@ public class Fire : Photon.MonoBehaviour
             photonView.RPC("Kick_Rpc", PhotonTargets.Others, "Fly_Kick");
         }
        
-        StartCoroutine(Wait_t());
+        StartCoroutine(Wait_Bullet_Time());
     }
 
-    IEnumerator Wait_t()
+    IEnumerator Wait_Bullet_Time()
     {
         yield return new WaitForSeconds(bullet_time);
         // Position and rotation are read after the delay, so the shot follows where the camera

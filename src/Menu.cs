@@ -128,7 +128,7 @@ public class Menu : MonoBehaviour {
 	/// Closes the score board shortly after Escape, so the pause check in the same frame still sees
 	/// it open and does not also open the menu.
 	/// </summary>
-	IEnumerator Example()
+	IEnumerator Close_Leaderboard()
 	{
 		yield return new WaitForSeconds (0.3f);
 		leaderboard.SetActive (false);
@@ -140,7 +140,7 @@ public class Menu : MonoBehaviour {
 				_Leaderboard ();
 			}
 			if (Input.GetKeyDown (KeyCode.Escape)) {
-				StartCoroutine (Example ());
+				StartCoroutine (Close_Leaderboard ());
 			}
 		
 		}

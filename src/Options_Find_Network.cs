@@ -12,11 +12,11 @@ public class Options_Find_Network : MonoBehaviour
 
 	void Start ()
 	{
-		StartCoroutine (Example ());
+		StartCoroutine (Add_Create_Room ());
 
 	}
 
-	IEnumerator Example()
+	IEnumerator Add_Create_Room()
 	{
 		yield return new WaitForSeconds (1);
 		// If no object carries the tag by then, clicking fails when the handler runs.

@@ -7,14 +7,14 @@ public class Options_Join : MonoBehaviour {
 	public Text stats;
 	public GameObject list;
 	void Start () {
-		StartCoroutine (Example ());
+		StartCoroutine (Start_Join_Game ());
 	}
 
 	/// <summary>
 	/// Waits a second so the Status and START objects exist before they are looked up and wired
 	/// into JoinGame.
 	/// </summary>
-	IEnumerator Example()
+	IEnumerator Start_Join_Game()
 	{
 		yield return new WaitForSeconds (1);
 		stats = GameObject.Find ("Status").GetComponent<Text>();

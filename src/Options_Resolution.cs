@@ -69,7 +69,7 @@ public class Options_Resolution : MonoBehaviour {
 
 		// Quality is restored a second later through the Options_Quality component on the same
 		// object.
-		StartCoroutine (Example ());
+		StartCoroutine (Restore_Quality ());
 	}
 
 	/// <summary>
@@ -89,7 +89,7 @@ public class Options_Resolution : MonoBehaviour {
 
 	}
 
-	IEnumerator Example()
+	IEnumerator Restore_Quality()
 	{
 		yield return new WaitForSeconds (1);
 		GetComponent<Options_Quality> ()._PostEffect();

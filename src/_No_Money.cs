@@ -11,12 +11,12 @@ public class _No_Money : MonoBehaviour {
 	}
 	public void No_Money(){
 		no_money.SetActive(true);
-		StartCoroutine (Example ());
+		StartCoroutine (Hide_No_Money ());
 	}
 	/// <summary>
 	/// Hides the popup 0.5 s later; every call runs its own timer.
 	/// </summary>
-	IEnumerator Example(){
+	IEnumerator Hide_No_Money(){
 		yield return new WaitForSeconds (0.5f);
 		no_money.SetActive(false);
 	}
