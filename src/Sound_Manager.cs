@@ -28,7 +28,7 @@ public class Sound_Manager : MonoBehaviour {
 
 	public AudioClip[] music;
 	public AudioSource music_source;
-	float dlina;
+	float track_time_left;
 	AudioClip aud;
 	public Toggle togle;
 	int mus;
@@ -96,7 +96,7 @@ public class Sound_Manager : MonoBehaviour {
 		aud = music[Random.Range(0,music.Length)];
 		music_source.GetComponent<AudioSource>().clip=aud;
 		music_source.GetComponent<AudioSource>().Play();
-		dlina = aud.length;
+		track_time_left = aud.length;
 	}
 	public void _Tog(){
 		if(togle.isOn){
@@ -112,10 +112,10 @@ public class Sound_Manager : MonoBehaviour {
 	void Update(){
 		if(player){
 			if(togle.isOn){
-				// dlina counts down the current clip's length; at zero another random track
+				// track_time_left counts down the current clip's length; at zero another random track
 				// starts, possibly the same one.
-				dlina -= Time.deltaTime;
-				if (dlina <= 0){
+				track_time_left -= Time.deltaTime;
+				if (track_time_left <= 0){
 					Play_Music();
 				}
 			}
